@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static Tests.Reflect;
@@ -46,28 +45,10 @@ namespace Tests
         [Fact]
         public void StartOpensCompactWindowScaledToScreen()
         {
-            Form1 shown = null;
-            var main = typeof(Form1).Assembly.GetType("BOOTandAPPcombineTool.Program").GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            var ui = new Thread(() => main.Invoke(null, null));
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            for (int i = 0; i < 200 && shown == null; i++)
-            {
-                Thread.Sleep(50);
-                shown = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible);
-            }
-            Assert.NotNull(shown);
-            bool panesVisible = true;
-            int width = 0;
-            shown.Invoke(new Action(() =>
-            {
-                panesVisible = Get<RichTextBox>(shown, "richTextBoxBOOT").Visible || Get<Label>(shown, "labelForCombine").Visible;
-                width = shown.Width;
-                shown.Close();
-            }));
-            Assert.True(ui.Join(10000));
-            Assert.False(panesVisible);
-            Assert.True(width >= (int)(532d / 1920 * Screen.PrimaryScreen.Bounds.Width));
+            form.Show();
+            Assert.DoesNotContain(new[] { "richTextBoxBOOT", "richTextBoxAPP", "richTextBoxCombine" }, pane => Get<RichTextBox>(form, pane).Visible);
+            Assert.False(Get<Label>(form, "labelForCombine").Visible);
+            Assert.True(form.Height <= (int)(186d / 1080 * Screen.PrimaryScreen.Bounds.Height));
         }
 
         [Fact]

@@ -123,9 +123,9 @@ namespace JalvoDex
             }
             else
             {
-                // When Tool.init is absent, an empty file is created at the current FilePath so
-                // that the File.Exists check below passes.
-                FileStream fileStream = System.IO.File.Create(FilePath);
+                // When Tool.init is absent, an empty one is created, as BOOTandAPPcombineTool's
+                // buttons do; FilePath keeps the file chosen with 导入文件.
+                FileStream fileStream = System.IO.File.Create(FilePathInt);
                 fileStream.Close();
             }
 
@@ -435,7 +435,8 @@ namespace JalvoDex
 
         private void ProgessBarWork()
         {
-            // Created on this thread but shown through Invoke on the form's thread.
+            // Created on this thread but shown, updated and hidden through Invoke on the form's
+            // thread: Mono's controls are not safe to touch from another thread.
             Form2 frmProgessBar = new Form2(ProgessBarNum);
             this.Invoke(new Action(() => { frmProgessBar.Show(); }));
             BarFlag = true;
@@ -446,9 +447,9 @@ namespace JalvoDex
                 // The range check keeps ProgessBarStep within the bar's limits. Setting Value
                 // outside Minimum..Maximum would throw.
                 if (ProgessBarStep <= frmProgessBar.progressBar1.Maximum && ProgessBarStep >= frmProgessBar.progressBar1.Minimum)
-                    frmProgessBar.progressBar1.Value = ProgessBarStep;
+                    this.Invoke(new Action(() => { frmProgessBar.progressBar1.Value = ProgessBarStep; }));
             }
-            frmProgessBar.Hide();
+            this.Invoke(new Action(() => { frmProgessBar.Hide(); }));
         }
 
         #endregion
@@ -631,18 +632,22 @@ namespace JalvoDex
                         textBoxDataLength.Text = HasStr["textBoxDataLength"].ToString();
                     else
                         textBoxDataLength.Text = "";
-                    if (HasStr.ContainsKey("textBoxCheckoutLength"))
-                        textBoxCheckoutLength.Text = HasStr["textBoxCheckoutLength"].ToString();
-                    else
-                        textBoxCheckoutLength.Text = "";
                     if (HasStr.ContainsKey("textBoxFrameTail"))
                         textBoxFrameTail.Text = HasStr["textBoxFrameTail"].ToString();
                     else
                         textBoxFrameTail.Text = "";
+                    if (HasStr.ContainsKey("comboBoxForType"))
+                        comboBoxForType.Text = HasStr["comboBoxForType"].ToString();
+                    else
+                        comboBoxForType.Text = "";
                     if (HasStr.ContainsKey("comboBoxFrameCheck"))
                         comboBoxFrameCheck.Text = HasStr["comboBoxFrameCheck"].ToString();
                     else
                         comboBoxFrameCheck.Text = "";
+                    if (HasStr.ContainsKey("textBoxCheckoutLength"))
+                        textBoxCheckoutLength.Text = HasStr["textBoxCheckoutLength"].ToString();
+                    else
+                        textBoxCheckoutLength.Text = "";
                     if (HasStr.ContainsKey("textBoxAnswer"))
                         textBoxAnswer.Text = HasStr["textBoxAnswer"].ToString();
                     else
@@ -708,10 +713,6 @@ namespace JalvoDex
                         checkBoxForCMD1.Checked = Convert.ToBoolean(HasStr["checkBoxForCMD1"].ToString());
                     else
                         checkBoxForCMD1.Checked = true;
-                    if (HasStr.ContainsKey("comboBoxForType"))
-                        comboBoxForType.Text = HasStr["comboBoxForType"].ToString();
-                    else
-                        comboBoxForType.Text = "";
                 }
             }
         }
@@ -900,8 +901,8 @@ namespace JalvoDex
 
             // Builds one hex-record text line from space-separated byte tokens. The format is ':'
             // + byte count + address + type "00" + data + checksum. Example: HexBuff "12 00 34"
-            // and HexAddr "0100" give sum 0x46, checksum 0x100-0x46=0xBA, and the line
-            // ":03010000120034BA".
+            // and HexAddr "0100" give sum 0x03+0x01+0x00+0x46 = 0x4A, checksum 0x100-0x4A=0xB6,
+            // and the line ":03010000120034B6".
             HexBuff = HexBuff.Trim();
             string[] HexTemp = HexBuff.Split(' ');
             // The count comes from the number of tokens, so HexBuff must hold exactly one
@@ -909,13 +910,14 @@ namespace JalvoDex
             HexBuff = ":" + HexTemp.Length.ToString("X2") + HexAddr + "00";
             int testnum = 0;
             int HexSum = 0;
+            // The count and the address's high and low bytes go into the sum; type 00 adds nothing.
+            HexSum += HexTemp.Length + Convert.ToInt32(HexAddr, 16) / 256 + Convert.ToInt32(HexAddr, 16) % 256;
             for (int HexCount = 0; HexCount < HexTemp.Length; HexCount++)
             {
                 // "00" is skipped because TrimStart('0') would turn it into an empty string, and
                 // Convert.ToInt32 throws on that. Zero adds nothing to the sum anyway.
                 if (HexTemp[HexCount] != "00")
                 {
-                    // Only the data bytes go into HexSum. The count and address are not added.
                     HexSum += Convert.ToInt32(HexTemp[HexCount].TrimStart('0'), 16);
                 }
                 HexBuff += HexTemp[HexCount];
