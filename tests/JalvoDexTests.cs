@@ -41,16 +41,21 @@ namespace Tests
 
         string Log => string.Join("\n", File.ReadAllLines(Path.Combine(dir, "device.log")));
 
+        static string Stubs(string file)
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "stubs", file)))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            return Path.Combine(root, "stubs", file);
+        }
+
         /// <summary>Starts the device stand-in with these rules and opens its port with the open button.</summary>
         void OpenDevice(string rules)
         {
             Assert.Contains("ptyserial", Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs", "device.py")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
             File.WriteAllText(Path.Combine(dir, "rules"), rules);
             string link = Path.Combine(dir, "ttyUSB");
-            device = Process.Start("python3", string.Join(" ", Path.Combine(root, "stubs", "device.py"), link, Path.Combine(dir, "rules"), Path.Combine(dir, "device.log")));
+            device = Process.Start("python3", string.Join(" ", Stubs("device.py"), link, Path.Combine(dir, "rules"), Path.Combine(dir, "device.log")));
             Assert.True(SpinWait.SpinUntil(() => File.Exists(link), 5000));
             Text("comboBoxCOMx", link);
             Call(form, "buttonToOpenCOM_Click", null, EventArgs.Empty);
@@ -60,11 +65,12 @@ namespace Tests
         T OnWorker<T>(Func<T> step)
         {
             T result = default(T);
-            var worker = new Thread(() => result = step());
+            Exception error = null;
+            var worker = new Thread(() => { try { result = step(); } catch (Exception ex) { error = ex; } }) { IsBackground = true };
             worker.Start();
             while (!worker.Join(10))
                 Application.DoEvents();
-            return result;
+            return error == null ? result : throw error;
         }
 
         void WaitFor(Func<bool> condition)
@@ -163,10 +169,7 @@ namespace Tests
         [Fact]
         public void DownloadRunsHandshakeAutoBaudAndStepsAgainstTheStandIn()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs", "device.rules")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            OpenDevice(File.ReadAllText(Path.Combine(root, "stubs", "device.rules")));
+            OpenDevice(File.ReadAllText(Stubs("device.rules")));
             Control<ComboBox>("comboBoxSeriaBaud").Text = "115200";
             Text("richTextCMD1", "A5 5A 01");
             Text("richTextBoxAnswer1", "5A A5 01");
@@ -184,7 +187,8 @@ namespace Tests
             Text("textBoxRun4", "3");
             Set(form, "Answerflag", true);
             Set(form, "RST_Flag", true);
-            Assert.True(OnWorker(() => (bool)Call(form, "SendCMD1andWaitRST")));
+            using (new System.Threading.Timer(_ => Call(form, "timer3_Tick", null, EventArgs.Empty), null, 5000, Timeout.Infinite))
+                Assert.True(OnWorker(() => (bool)Call(form, "SendCMD1andWaitRST")));
             Assert.True(OnWorker(() => (bool)Call(form, "AutoBaudWait")));
             Assert.Equal(115200, Control<System.IO.Ports.SerialPort>("serialPort1").BaudRate);
             foreach (string step in new[] { "textBoxRun2", "textBoxRun3", "textBoxRun4" })
@@ -209,12 +213,11 @@ namespace Tests
             Set(form, "Answerflag", true);
             Set(form, "RST_Flag", true);
             bool? answered = null;
-            var worker = new Thread(() => answered = (bool)Call(form, "SendCMD1andWaitRST"));
+            var worker = new Thread(() => answered = (bool)Call(form, "SendCMD1andWaitRST")) { IsBackground = true };
             worker.Start();
             WaitFor(() => File.Exists(Path.Combine(dir, "device.log")) && Log.Split('\n').Length >= 3);
             Call(form, "buttonToUpdata_Click", null, EventArgs.Empty);
-            while (!worker.Join(10))
-                Application.DoEvents();
+            WaitFor(() => !worker.IsAlive);
             Assert.False(answered);
             Assert.Equal(System.Drawing.SystemColors.Control, Control<Button>("buttonToUpdata").BackColor);
         }
