@@ -76,13 +76,13 @@ namespace Tests
         }
 
         [Fact]
-        public void CombineRowsBecomeHexRecordsWithoutZeroRows()
+        public void CombineRowsBecomeHexRecordsIncludingZeroRows()
         {
             ReadHex(":0100000011EE\n:00000001FF\n", "richTextBoxBOOT");
             ReadHex(":10000000AAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAA50\n:01002000BB24\n:00000001FF\n", "richTextBoxAPP");
             string merged = Pane("richTextBoxBOOT") + Pane("richTextBoxAPP").Substring(Pane("richTextBoxBOOT").Length);
             string[] records = merged.Split('\n').Select((row, i) => (string)Call(form, "HexValueDeal", row, (i * 16).ToString("X4"))).ToArray();
-            Assert.Equal(new[] { ":1000000011AAAAAAAAAAAAAAAAAAAAAAAAAAAAAAE9", "", ":01002000BB24" }, records);
+            Assert.Equal(new[] { ":1000000011AAAAAAAAAAAAAAAAAAAAAAAAAAAAAAE9", ":1000100000000000000000000000000000000000E0", ":01002000BB24" }, records);
         }
 
         [Fact]
@@ -116,7 +116,6 @@ namespace Tests
         {
             Assert.Equal(":020010000102EB", Call(form, "HexValueDeal", "01 02", "0010"));
             Assert.Equal(":0100000000FF", Call(form, "HexValueDeal", "00", "0000"));
-            Assert.Equal("", Call(form, "HexValueDeal", string.Join(" ", Enumerable.Repeat("00", 16)), "0000"));
         }
 
         [Fact]

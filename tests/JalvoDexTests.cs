@@ -315,7 +315,7 @@ namespace Tests
         public void RecordChecksumCoversCountAddressAndData()
         {
             Assert.Equal(":03010000120034B6", Call(form, "HexValueDeal", "12 00 34", "0100"));
-            Assert.Equal("", Call(form, "HexValueDeal", string.Join(" ", Enumerable.Repeat("00", 16)), "0010"));
+            Assert.Equal(":1000100000000000000000000000000000000000E0", Call(form, "HexValueDeal", string.Join(" ", Enumerable.Repeat("00", 16)), "0010"));
         }
 
         [Fact]

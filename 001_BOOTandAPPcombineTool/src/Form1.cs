@@ -361,17 +361,17 @@ namespace BOOTandAPPcombineTool
                 WriteToolInit(path, "BootOpenAddress", textBoxForBOOT); 
                 string fileshow = open.SafeFileName;
 
-                FileStream fsRead = new FileStream(file, FileMode.Open, FileAccess.Read);
-
-                if (open.FilterIndex == 2)
+                using (FileStream fsRead = new FileStream(file, FileMode.Open, FileAccess.Read))
                 {
-                    ReadBinFile(fileshow, fsRead, richTextBoxBOOT);
+                    if (open.FilterIndex == 2)
+                    {
+                        ReadBinFile(fileshow, fsRead, richTextBoxBOOT);
+                    }
+                    else if (open.FilterIndex == 1)
+                    {
+                        ReadHexFile(fileshow, fsRead, richTextBoxBOOT);
+                    }
                 }
-                else if (open.FilterIndex == 1)
-                {
-                    ReadHexFile(fileshow, fsRead, richTextBoxBOOT);
-                }
-                fsRead.Close();
 
             }
         }
@@ -428,16 +428,17 @@ namespace BOOTandAPPcombineTool
                 textBoxForAPP.Text = file;
                 WriteToolInit(path, "APPOpenAddress", textBoxForAPP);
                 string fileshow = open.SafeFileName;
-                FileStream fsRead = new FileStream(file, FileMode.Open, FileAccess.Read);
-                if (open.FilterIndex == 2)
+                using (FileStream fsRead = new FileStream(file, FileMode.Open, FileAccess.Read))
                 {
-                    ReadBinFile(fileshow, fsRead, richTextBoxAPP);
+                    if (open.FilterIndex == 2)
+                    {
+                        ReadBinFile(fileshow, fsRead, richTextBoxAPP);
+                    }
+                    else if (open.FilterIndex == 1)
+                    {
+                        ReadHexFile(fileshow, fsRead, richTextBoxAPP);
+                    }
                 }
-                else if (open.FilterIndex == 1)
-                {
-                    ReadHexFile(fileshow, fsRead, richTextBoxAPP);
-                }
-                fsRead.Close();
             }
         }
 
@@ -452,7 +453,6 @@ namespace BOOTandAPPcombineTool
             HexBuff = HexBuff.Trim();
             string[] strTecth = HexBuff.Split(' ');
             HexBuff = ":" + strTecth.Length.ToString("X2") + HexAddr + "00";
-            int j = 0;
             int FCS = 0;
             // Count plus the offset's high and low bytes; type 00 adds nothing.
             FCS = FCS + strTecth.Length + Convert.ToInt32(HexAddr, 16) / 256 + Convert.ToInt32(HexAddr, 16) % 256;//计算前4个校验和
@@ -465,17 +465,6 @@ namespace BOOTandAPPcombineTool
                     FCS += Convert.ToInt32(strTecth[i].TrimStart(new char[] { '0' }), 16);
                 }
                 HexBuff += strTecth[i];
-                if (strTecth[i] == "00")
-                {
-                    j++;
-                    // j counts zero bytes, so only a 16-byte row that is all 00 returns "" and is
-                    // not written. Shorter rows are always written.
-                    if (j == 16)
-                    {
-                        return "";
-                    }
-                }
-
             }
             // Two's complement of the low byte; a sum whose low byte is 0 gives (byte)256 = 0.
             FCS = (byte)(256 - (byte)FCS);
@@ -513,11 +502,14 @@ namespace BOOTandAPPcombineTool
                     for (int i = 0; i < textLines.Length; i++)
                     {
                         // Row i is given offset i*16, matching the layout that array_show_data and
-                        // ReadBinFile print from offset 0; no extended address records are
-                        // written.
-                        if (HexValueDeal((string)textLines[i], ((i * 16).ToString("X4"))) != "")
+                        // ReadBinFile print from offset 0. A record holds the offset's low 16 bits;
+                        // every further 64 KB starts with an extended linear address record (type
+                        // 04) that gives the high 16 bits.
+                        if (i > 0 && i % 0x1000 == 0)
+                            sw.WriteLine(":02000004" + (i / 0x1000).ToString("X4") + ((byte)(250 - i / 0x1000 / 256 - i / 0x1000 % 256)).ToString("X2"));
+                        if (HexValueDeal((string)textLines[i], ((i * 16 % 0x10000).ToString("X4"))) != "")
                         {
-                            sw.WriteLine(HexValueDeal((string)textLines[i], ((i * 16).ToString("X4"))));
+                            sw.WriteLine(HexValueDeal((string)textLines[i], ((i * 16 % 0x10000).ToString("X4"))));
                         }
                     }
                     // The end-of-file record closes the output.

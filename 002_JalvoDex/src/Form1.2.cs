@@ -40,9 +40,18 @@ namespace JalvoDex
                 UInt16[] key = new UInt16[4];
 
                 //密钥
-                string tbNum = System.Text.RegularExpressions.Regex.Replace(richTextBoxEncryption.Text, @"^0*", "");
+                string tbNum = System.Text.RegularExpressions.Regex.Replace(richTextBoxEncryption.Text, @"^0*(?=.)", "");
 
-                UInt64 cabNum = Convert.ToUInt64(tbNum, 16);
+                UInt64 cabNum;
+                try
+                {
+                    cabNum = Convert.ToUInt64(tbNum, 16);
+                }
+                catch (Exception)//密钥为空、超过16位或含非16进制字符
+                {
+                    MessageBox.Show("密钥应为1~16位HEX值", "错误提示");
+                    return;
+                }
 
                 for (int i = 0; i < 4; i++)
                 {
@@ -99,9 +108,11 @@ namespace JalvoDex
                     {
                         for (int i = 0; i < encryptLines.Length; i++)//根据HEX文本格式自动补行头'：'和计算行末校验和
                         {
-                            if (HexValueDeal(encryptLines[i], (i * 16).ToString("X4")) != "")
+                            if (i > 0 && i % 0x1000 == 0)//每64K先写扩展线性地址记录(类型04)，记录中只写低16位地址
+                                outputFile.WriteLine(":02000004" + (i / 0x1000).ToString("X4") + ((byte)(250 - i / 0x1000 / 256 - i / 0x1000 % 256)).ToString("X2"));
+                            if (HexValueDeal(encryptLines[i], (i * 16 % 0x10000).ToString("X4")) != "")
                             {
-                                outputFile.WriteLine(HexValueDeal(encryptLines[i], (i * 16).ToString("X4")));
+                                outputFile.WriteLine(HexValueDeal(encryptLines[i], (i * 16 % 0x10000).ToString("X4")));
                             }
 
                         }
@@ -162,9 +173,18 @@ namespace JalvoDex
                 UInt16[] key = new UInt16[4];
 
                 //密钥
-                string tbNum = System.Text.RegularExpressions.Regex.Replace(richTextBoxEncryption.Text, @"^0*", "");
+                string tbNum = System.Text.RegularExpressions.Regex.Replace(richTextBoxEncryption.Text, @"^0*(?=.)", "");
 
-                UInt64 cabNum = Convert.ToUInt64(tbNum, 16);
+                UInt64 cabNum;
+                try
+                {
+                    cabNum = Convert.ToUInt64(tbNum, 16);
+                }
+                catch (Exception)//密钥为空、超过16位或含非16进制字符
+                {
+                    MessageBox.Show("密钥应为1~16位HEX值", "错误提示");
+                    return;
+                }
                 for (int i = 0; i < 4; i++)
                 {
                     key[i] = (ushort)(cabNum >> ((3 - i) * 2 * 8));
@@ -220,9 +240,11 @@ namespace JalvoDex
                     {
                         for (int i = 0; i < decryptLines.Length; i++)//根据HEX文本格式自动补行头'：'和计算行末校验和
                         {
-                            if (HexValueDeal(decryptLines[i], (i * 16).ToString("X4")) != "")
+                            if (i > 0 && i % 0x1000 == 0)//每64K先写扩展线性地址记录(类型04)，记录中只写低16位地址
+                                outputFile.WriteLine(":02000004" + (i / 0x1000).ToString("X4") + ((byte)(250 - i / 0x1000 / 256 - i / 0x1000 % 256)).ToString("X2"));
+                            if (HexValueDeal(decryptLines[i], (i * 16 % 0x10000).ToString("X4")) != "")
                             {
-                                outputFile.WriteLine(HexValueDeal(decryptLines[i], (i * 16).ToString("X4")));
+                                outputFile.WriteLine(HexValueDeal(decryptLines[i], (i * 16 % 0x10000).ToString("X4")));
                             }
 
                         }

@@ -64,7 +64,7 @@ namespace JalvoDex
                         {
                             MessageBox.Show("发送数据不能为空！", "错误提示");
                             Answerflag = false;
-                            return;
+                            break;
                         }
                         if (serialPort1.IsOpen)
                         {
@@ -133,16 +133,17 @@ namespace JalvoDex
             {
                 richTextBoxCode.Text = "";
                 richTextBoxAddr.Text = "";
-                FileStream fileNew = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
-                if (FileType == "BIN")
+                using (FileStream fileNew = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
                 {
-                    ReadBinFile(fileNew);
+                    if (FileType == "BIN")
+                    {
+                        ReadBinFile(fileNew);
+                    }
+                    else if (FileType == "HEX")
+                    {
+                        ReadHexFile(fileNew);
+                    }
                 }
-                else if (FileType == "HEX")
-                {
-                    ReadHexFile(fileNew);
-                }
-                fileNew.Close();
             }
             WorkThread = new Thread(UpdataWork);
 
@@ -325,8 +326,18 @@ namespace JalvoDex
             {
                 RST_Flag = true;
                 System.Timers.Timer ttemp = new System.Timers.Timer();
-                // The text is a number of seconds. A non-numeric value throws here.
-                ttemp.Interval = Convert.ToInt32(richTextBoxForTimeWait.Text) * 1000;
+                // The text is a number of seconds. An empty, non-numeric or zero value is reported
+                // and ends the run, as an exception on this thread would end the program.
+                try
+                {
+                    ttemp.Interval = Convert.ToInt32(richTextBoxForTimeWait.Text) * 1000;
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("等待复位(秒)应为正整数", "错误提示");
+                    ScrollFlag = true;
+                    return;
+                }
                 ttemp.Elapsed += new System.Timers.ElapsedEventHandler(timer3_Tick);
                 ttemp.Enabled = true;
                 // When CMD1 mode is on, textBoxRun1 is never executed. Its slot is taken by the
@@ -354,7 +365,12 @@ namespace JalvoDex
             // steps run at the negotiated rate.
             if (checkBoxAutoBaud.Checked)
             {
-                AutoBaudWait();
+                // Without the acknowledgement the chip is not at the new rate, so the steps stop.
+                if (!AutoBaudWait() && Answerflag)
+                {
+                    MessageBox.Show("应答信号错误", "错误提示");
+                    Answerflag = false;
+                }
             }
             // Steps run in a fixed order, 2 through 12. Empty boxes are skipped.
             if (textBoxRun2.Text != "")
@@ -908,7 +924,6 @@ namespace JalvoDex
             // The count comes from the number of tokens, so HexBuff must hold exactly one
             // two-digit token per byte with single spaces. Extra spaces would add empty tokens.
             HexBuff = ":" + HexTemp.Length.ToString("X2") + HexAddr + "00";
-            int testnum = 0;
             int HexSum = 0;
             // The count and the address's high and low bytes go into the sum; type 00 adds nothing.
             HexSum += HexTemp.Length + Convert.ToInt32(HexAddr, 16) / 256 + Convert.ToInt32(HexAddr, 16) % 256;
@@ -921,17 +936,6 @@ namespace JalvoDex
                     HexSum += Convert.ToInt32(HexTemp[HexCount].TrimStart('0'), 16);
                 }
                 HexBuff += HexTemp[HexCount];
-                if (HexTemp[HexCount] == "00")
-                {
-                    testnum++;
-                    // Once 16 "00" tokens have been seen, the method returns an empty string
-                    // instead of a record, so callers must handle "" as "no line". The zeros do
-                    // not need to be consecutive.
-                    if (testnum == 16)
-                    {
-                        return "";
-                    }
-                }
             }
             // The checksum is the two's complement of the low byte of the sum. If the low byte is
             // 0, the value is 256, and the Byte cast below turns it back into 00.
