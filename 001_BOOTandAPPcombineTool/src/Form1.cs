@@ -507,10 +507,7 @@ namespace BOOTandAPPcombineTool
                         // 04) that gives the high 16 bits.
                         if (i > 0 && i % 0x1000 == 0)
                             sw.WriteLine(":02000004" + (i / 0x1000).ToString("X4") + ((byte)(250 - i / 0x1000 / 256 - i / 0x1000 % 256)).ToString("X2"));
-                        if (HexValueDeal((string)textLines[i], ((i * 16 % 0x10000).ToString("X4"))) != "")
-                        {
-                            sw.WriteLine(HexValueDeal((string)textLines[i], ((i * 16 % 0x10000).ToString("X4"))));
-                        }
+                        sw.WriteLine(HexValueDeal((string)textLines[i], ((i * 16 % 0x10000).ToString("X4"))));
                     }
                     // The end-of-file record closes the output.
                     sw.WriteLine(":00000001FF");

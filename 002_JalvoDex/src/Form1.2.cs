@@ -110,11 +110,7 @@ namespace JalvoDex
                         {
                             if (i > 0 && i % 0x1000 == 0)//每64K先写扩展线性地址记录(类型04)，记录中只写低16位地址
                                 outputFile.WriteLine(":02000004" + (i / 0x1000).ToString("X4") + ((byte)(250 - i / 0x1000 / 256 - i / 0x1000 % 256)).ToString("X2"));
-                            if (HexValueDeal(encryptLines[i], (i * 16 % 0x10000).ToString("X4")) != "")
-                            {
-                                outputFile.WriteLine(HexValueDeal(encryptLines[i], (i * 16 % 0x10000).ToString("X4")));
-                            }
-
+                            outputFile.WriteLine(HexValueDeal(encryptLines[i], (i * 16 % 0x10000).ToString("X4")));
                         }
 
                         outputFile.WriteLine(":00000001FF");//hex文件结束标识
@@ -242,11 +238,7 @@ namespace JalvoDex
                         {
                             if (i > 0 && i % 0x1000 == 0)//每64K先写扩展线性地址记录(类型04)，记录中只写低16位地址
                                 outputFile.WriteLine(":02000004" + (i / 0x1000).ToString("X4") + ((byte)(250 - i / 0x1000 / 256 - i / 0x1000 % 256)).ToString("X2"));
-                            if (HexValueDeal(decryptLines[i], (i * 16 % 0x10000).ToString("X4")) != "")
-                            {
-                                outputFile.WriteLine(HexValueDeal(decryptLines[i], (i * 16 % 0x10000).ToString("X4")));
-                            }
-
+                            outputFile.WriteLine(HexValueDeal(decryptLines[i], (i * 16 % 0x10000).ToString("X4")));
                         }
 
                         outputFile.WriteLine(":00000001FF");//hex文件结束标识
