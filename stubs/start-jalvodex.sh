@@ -9,4 +9,4 @@ python3 "$stubs/device.py" /dev/ttyUSB9 "$stubs/device.rules" "$stubs/device.log
 device=$!
 trap 'kill $device 2>/dev/null || true' EXIT
 sleep 1
-LD_PRELOAD="$stubs/ptyserial.so" MONO_IOMAP=all mono "$stubs/../002_JalvoDex/bin/Debug/net48/JalvoDex.exe"
+LD_PRELOAD="$stubs/ptyserial.so" MONO_IOMAP=all mono "$stubs/../JalvoDex/bin/Debug/net48/JalvoDex.exe"
