@@ -20,14 +20,14 @@ namespace JalvoDex
             // the first tab and 1058 on the second.
             if (tabControl1.SelectedIndex == 0)
             {
-                Width = (int)(0.2671875 * rect.Width);
-                Height = (int)(0.7222222222222222 * rect.Height);
+                Width = (int)((513d / 1920) * rect.Width);
+                Height = (int)((780d / 1080) * rect.Height);
                 AutoSize = false;
             }
             if (tabControl1.SelectedIndex == 1)
             {
-                Width = (int)(0.5510416666666667 * rect.Width);
-                Height=(int)(0.7222222222222222 * rect.Height);
+                Width = (int)((1058d / 1920) * rect.Width);
+                Height = (int)((780d / 1080) * rect.Height);
                 AutoSize = true;
             }
         }
