@@ -35,18 +35,15 @@ namespace BOOTandAPPcombineTool
         /// spaces, with rows joined by \n and no trailing newline. Example: a 20-byte file gives
         /// one 16-byte row and one 4-byte row. Closing the reader also closes fs.
         /// </summary>
-        private void ReadBinFile(string fileName, FileStream fs, RichTextBox richTextBoxSelet)
+        private void ReadBinFile(string fileName, FileStream fs, RichTextBox richTextBoxSelect)
         {
             int lengthEve, fileLength;
             BinaryReader br = new BinaryReader(fs);
             byte[] ret = { };
             string codeshow = "";
-            string temp = "";
             fileLength = (int)fs.Length;
-            int lineFeed = fileLength / 16;
             while (fileLength > 0)
             {
-                int address = (lineFeed - fileLength / 16) * 16;
                 // Full 16-byte rows while at least 16 bytes remain, then the remainder.
                 if((fileLength/16) > 0)
                 {
@@ -57,8 +54,6 @@ namespace BOOTandAPPcombineTool
                     lengthEve = (fileLength % 16);
                 }
                 ret = br.ReadBytes(lengthEve);
-                temp = temp + (Convert.ToString(address, 16).PadLeft(8, '0').ToUpper());
-                temp += ":\n";
                 foreach (byte b in ret)
                 {
                     codeshow += Convert.ToString(b, 16).PadLeft(2, '0').ToUpper();
@@ -78,7 +73,7 @@ namespace BOOTandAPPcombineTool
                     codeshow += "\n";
                 }
             }
-            richTextBoxSelet.Text = codeshow;
+            richTextBoxSelect.Text = codeshow;
             br.Close();
         }
 
@@ -88,7 +83,7 @@ namespace BOOTandAPPcombineTool
         /// arrays and lays them out with array_show_data. Returns false only for a blank file name;
         /// the buttons ignore the result.
         /// </summary>
-        private bool ReadHexFile(string fileName, FileStream fs, RichTextBox richTextBoxSelet)
+        private bool ReadHexFile(string fileName, FileStream fs, RichTextBox richTextBoxSelect)
         {
             if (fileName == null || fileName.Trim() == "")
             {
@@ -146,7 +141,7 @@ namespace BOOTandAPPcombineTool
                 uint[] address = new uint[length / 4];
                 for (int index = 0; index < length; index += 4)
                 {
-                    address[i] = (uint)(uint.Parse(shexAddr.Substring(index, 4), NumberStyles.HexNumber));
+                    address[i] = uint.Parse(shexAddr.Substring(index, 4), NumberStyles.HexNumber);
                     i++;
                 }
                 i = 0;
@@ -158,7 +153,7 @@ namespace BOOTandAPPcombineTool
                     length2[i] = (byte)(uint.Parse(shexLen.Substring(index, 2), NumberStyles.HexNumber));
                     i++;
                 }
-                array_show_data(address,data,length2, richTextBoxSelet);
+                array_show_data(address,data,length2, richTextBoxSelect);
                 return true;
             }
 
@@ -169,7 +164,7 @@ namespace BOOTandAPPcombineTool
         /// per row in the same layout as ReadBinFile. It needs at least one record, because Max on
         /// an empty array throws.
         /// </summary>
-        private void array_show_data(uint[] address, byte[] data,byte[] length,RichTextBox richTextBoxSelet)
+        private void array_show_data(uint[] address, byte[] data,byte[] length,RichTextBox richTextBoxSelect)
         {
             int lengthEve,i;
             int ind = 0;
@@ -177,10 +172,9 @@ namespace BOOTandAPPcombineTool
             int temp_Add;
             string byteDeal1 = "";
             string byteDeal2 = "";
-            string addressData = "";
             int length1 = 0;
 
-            richTextBoxSelet.Text = "";
+            richTextBoxSelect.Text = "";
             // Finds the first record with the highest offset; its length sets where the buffer
             // ends.
             for (int m = 0; m < address.Length; m++)
@@ -194,7 +188,7 @@ namespace BOOTandAPPcombineTool
 
             // Example: records at 0x0000 and 0x0010 of 16 and 8 bytes give 0x10 + 8 = 24 bytes,
             // printed as a 16-byte row and an 8-byte row. Gaps between records stay 0.
-            uint numberLength = (uint)address.Max()+length[ind];
+            uint numberLength = address.Max()+length[ind];
             byte[] newdata = new byte[numberLength];
             for(int m = 0; m<newdata.Length;m++)
             {
@@ -230,8 +224,6 @@ namespace BOOTandAPPcombineTool
                 // Row start offset. Only the bytes are shown, so pane row k always covers offsets
                 // k*16 onward.
                 temp_Add = lineFeed1 * 16;
-                byteDeal1 = (Convert.ToString((temp_Add), 16).PadLeft(8, '0').ToUpper());
-                addressData += byteDeal1 + ":";
                 fileLength -= lengthEve;
                 for (i = 0; i < lengthEve; i++)
                 {
@@ -242,51 +234,51 @@ namespace BOOTandAPPcombineTool
                 // Same newline rule as ReadBinFile: no newline after the last row.
                 if ((fileLength / 16) > 0)
                 {
-                    byteDeal2 += "\n"; addressData += "\n";
+                    byteDeal2 += "\n";
 
                 }
                 else if ((fileLength % 16) > 0)
                 {
-                    byteDeal2 += "\n"; addressData += "\n";
+                    byteDeal2 += "\n";
 
                 }
                 dataBuff += byteDeal2;
                 byteDeal2 = "";
                 lineFeed1++;
             }
-            richTextBoxSelet.Text = dataBuff;
+            richTextBoxSelect.Text = dataBuff;
         }
 
         /// <summary>
-        /// Rewrites Tool.init with Hname set to the folder of the path in X and keeps the other
-        /// key=value lines. The file is read fully and closed before the StreamWriter truncates it.
-        /// A duplicate key, or a line without '=', throws during reading; the message is shown and
-        /// the file is left unchanged. Hashtable order is not kept, so lines may come back in a
-        /// different order.
+        /// Rewrites Tool.init with keyName set to the folder of the path in textBoxPath and keeps
+        /// the other key=value lines. The file is read fully and closed before the StreamWriter
+        /// truncates it. A duplicate key, or a line without '=', throws during reading; the message
+        /// is shown and the file is left unchanged. Hashtable order is not kept, so lines may come
+        /// back in a different order.
         /// </summary>
-        private void WriteToolInit(string path, string Hname, TextBox X)
+        private void WriteToolInit(string path, string keyName, TextBox textBoxPath)
         {
             try
             {
                 string line;
-                string[] lineFeed = new string[2];
+                string[] keyValue = new string[2];
                 Hashtable Win_Key = new Hashtable();
                 using (StreamReader sr = new StreamReader(path))
                 {
                     line = sr.ReadLine();
                     while (line != null)
                     {
-                        lineFeed = line.Split('=');//拆分，拆分成key和value
-                        Win_Key.Add(lineFeed[0], lineFeed[1]);//新建HashTable的key
+                        keyValue = line.Split('=');//拆分，拆分成key和value
+                        Win_Key.Add(keyValue[0], keyValue[1]);//新建HashTable的key
                         line = sr.ReadLine();//循环读之后的行号
                     }
                 }
                 using (StreamWriter sw = new StreamWriter(path, false))
                 {
-                    if (Win_Key.ContainsKey(Hname))
-                        Win_Key[Hname] = Path.GetDirectoryName(X.Text);
+                    if (Win_Key.ContainsKey(keyName))
+                        Win_Key[keyName] = Path.GetDirectoryName(textBoxPath.Text);
                     else
-                        Win_Key.Add(Hname, Path.GetDirectoryName(X.Text));
+                        Win_Key.Add(keyName, Path.GetDirectoryName(textBoxPath.Text));
                     foreach (DictionaryEntry de in Win_Key)
                     {
                         sw.WriteLine(de.Key + "=" + de.Value);
@@ -316,15 +308,15 @@ namespace BOOTandAPPcombineTool
                 try
                 {
                     string line;
-                    string[] lineFeed = new string[2];
+                    string[] keyValue = new string[2];
 
                     using (StreamReader sr = new StreamReader(path))
                     {
                         line = sr.ReadLine();
                         while (line != null)
                         {
-                            lineFeed = line.Split('=');//拆分，拆分成key和value
-                            Win_Key.Add(lineFeed[0], lineFeed[1]);//新建HashTable的key
+                            keyValue = line.Split('=');//拆分，拆分成key和value
+                            Win_Key.Add(keyValue[0], keyValue[1]);//新建HashTable的key
                             line = sr.ReadLine();//循环读之后的行号
                         }
                         if (Win_Key.ContainsKey("BootOpenAddress"))
@@ -390,15 +382,15 @@ namespace BOOTandAPPcombineTool
                 try
                 {
                     string line;
-                    string[] lineFeed = new string[2];
+                    string[] keyValue = new string[2];
 
                     using (StreamReader sr = new StreamReader(path))
                     {
                         line = sr.ReadLine();
                         while (line != null)
                         {
-                            lineFeed = line.Split('=');//拆分，拆分成key和value
-                            Win_Key.Add(lineFeed[0], lineFeed[1]);//新建HashTable的key
+                            keyValue = line.Split('=');//拆分，拆分成key和value
+                            Win_Key.Add(keyValue[0], keyValue[1]);//新建HashTable的key
                             line = sr.ReadLine();//循环读之后的行号
                         }
                         if (Win_Key.ContainsKey("APPOpenAddress"))
@@ -451,20 +443,20 @@ namespace BOOTandAPPcombineTool
         private string HexValueDeal(string HexBuff, string HexAddr)
         {
             HexBuff = HexBuff.Trim();
-            string[] strTecth = HexBuff.Split(' ');
-            HexBuff = ":" + strTecth.Length.ToString("X2") + HexAddr + "00";
+            string[] strBytes = HexBuff.Split(' ');
+            HexBuff = ":" + strBytes.Length.ToString("X2") + HexAddr + "00";
             int FCS = 0;
             // Count plus the offset's high and low bytes; type 00 adds nothing.
-            FCS = FCS + strTecth.Length + Convert.ToInt32(HexAddr, 16) / 256 + Convert.ToInt32(HexAddr, 16) % 256;//计算前4个校验和
-            for (int i = 0; i < strTecth.Length; i++)
+            FCS = FCS + strBytes.Length + Convert.ToInt32(HexAddr, 16) / 256 + Convert.ToInt32(HexAddr, 16) % 256;//计算前4个校验和
+            for (int i = 0; i < strBytes.Length; i++)
             {
-                if (strTecth[i] != "00")
+                if (strBytes[i] != "00")
                 {
                     // "00" is not parsed, since trimming its zeros would leave an empty string.
                     // Other values such as "0A" trim to "A" and parse to the same number.
-                    FCS += Convert.ToInt32(strTecth[i].TrimStart(new char[] { '0' }), 16);
+                    FCS += Convert.ToInt32(strBytes[i].TrimStart(new char[] { '0' }), 16);
                 }
-                HexBuff += strTecth[i];
+                HexBuff += strBytes[i];
             }
             // Two's complement of the low byte; a sum whose low byte is 0 gives (byte)256 = 0.
             FCS = (byte)(256 - (byte)FCS);
@@ -496,7 +488,6 @@ namespace BOOTandAPPcombineTool
             {
                 path = savefile.FileName.ToString();
                 textBoxForCombine.Text = path;
-                string filname = path.Substring(path.LastIndexOf("\\") + 1);
                 using (StreamWriter sw = new StreamWriter(path, false))
                 {
                     for (int i = 0; i < textLines.Length; i++)
@@ -507,7 +498,7 @@ namespace BOOTandAPPcombineTool
                         // 04) that gives the high 16 bits.
                         if (i > 0 && i % 0x1000 == 0)
                             sw.WriteLine(":02000004" + (i / 0x1000).ToString("X4") + ((byte)(250 - i / 0x1000 / 256 - i / 0x1000 % 256)).ToString("X2"));
-                        sw.WriteLine(HexValueDeal((string)textLines[i], ((i * 16 % 0x10000).ToString("X4"))));
+                        sw.WriteLine(HexValueDeal(textLines[i], (i * 16 % 0x10000).ToString("X4")));
                     }
                     // The end-of-file record closes the output.
                     sw.WriteLine(":00000001FF");
