@@ -21,7 +21,7 @@ namespace JalvoDex
         private bool ScrollFlag = true;                 //空闲时接收区自动滚屏
         private volatile bool BarFlag = false;          //进度窗口显示中
         private bool receflag = false;                  //接收间隔超时，下次接收另起一行
-        private bool flamerworkflag = false;            //正在发送代码数据
+        private bool frameSendFlag = false;             //正在发送代码数据
         private int workNum = 0;                        //当前步骤号
         private int TimerCount = 0;                     //timer1计数，接收时清零
         private int ProgessBarNum = 0;                  //总帧数

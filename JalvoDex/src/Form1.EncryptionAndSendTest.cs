@@ -102,7 +102,6 @@ namespace JalvoDex
                 if (sf.ShowDialog() == DialogResult.OK)
                 {
                     FilePath1 = sf.FileName;
-                    String EncryptField = FilePath1.Substring(FilePath1.LastIndexOf("\\") + 1);// 取文件名
 
                     using (StreamWriter outputFile = new StreamWriter(FilePath1, false))//以写入方式打开指定文件
                     {
@@ -230,7 +229,6 @@ namespace JalvoDex
                 if (sf.ShowDialog() == DialogResult.OK)
                 {
                     FilePath1 = sf.FileName;
-                    String DecryptField = FilePath1.Substring(FilePath1.LastIndexOf("\\") + 1);// 取文件名
 
                     using (StreamWriter outputFile = new StreamWriter(FilePath1, false))//以写入方式打开指定文件
                     {
@@ -279,8 +277,6 @@ namespace JalvoDex
             {
                 FilePath = sf.FileName;
                 // 密钥存储格式写"KEY=********"
-                String Key = FilePath.Substring(FilePath.LastIndexOf("\\") + 1);
-
                 try
                 {                   
                     using (StreamWriter outputFile = new StreamWriter(FilePath, false))//以写入方式打开指定文件
@@ -306,8 +302,6 @@ namespace JalvoDex
             if (choofdlog.ShowDialog() == DialogResult.OK)
             {                
                 string keyPath = choofdlog.FileName;
-                //读取要打开的文件的文件名
-                string fileName = choofdlog.SafeFileName;                
                 System.Collections.Hashtable hashtable = new System.Collections.Hashtable();
                 //从文件读取文本内容
                 if (File.Exists(keyPath))

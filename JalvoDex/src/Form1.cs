@@ -57,9 +57,9 @@ namespace JalvoDex
                         break;
                     case 8: CheckTextBox(richTextCMD8);
                         break;
-                    // flamerworkflag is true only while the data send runs, and it is reset after
+                    // frameSendFlag is true only while the data send runs, and it is reset after
                     // the switch.
-                    case 9: flamerworkflag = true;
+                    case 9: frameSendFlag = true;
                         if (richTextBoxCode.Text.Trim() == "")
                         {
                             MessageBox.Show("发送数据不能为空！", "错误提示");
@@ -77,7 +77,7 @@ namespace JalvoDex
                         }
                         break;
                 }
-                flamerworkflag = false;
+                frameSendFlag = false;
             }
         }
 
@@ -172,11 +172,11 @@ namespace JalvoDex
             {
                 try
                 {
-                    byte[] TempCMD2 = new byte[100];
+                    byte[] answer;
                     Timer_Flag = false;
-                    // If Answer1 is empty, TempCMD2 has length 0, the match branch is never
+                    // If Answer1 is empty, answer has length 0, the match branch is never
                     // reached, and the loop runs until RST_Flag is cleared.
-                    TempCMD2 = Methods._16strToHex(richTextBoxAnswer1.Text);
+                    answer = Methods._16strToHex(richTextBoxAnswer1.Text);
                     System.Timers.Timer t = new System.Timers.Timer();
                     t.Interval = 100;
                     t.Elapsed += new System.Timers.ElapsedEventHandler(timerToGo_Tick);
@@ -189,11 +189,10 @@ namespace JalvoDex
                     t.Stop();
                     if (Answerflag)
                     {
-                        int CMD2len = TempCMD2.Length;
-                        if (CMD2len > 0)
+                        if (answer.Length > 0)
                         {
                             // On a match, clearing RST_Flag ends the loop after this pass.
-                            if (PasswordEquals(ReceAnswer, TempCMD2))
+                            if (PasswordEquals(ReceAnswer, answer))
                             {
                                 for (int jj = 0; jj < ReceAnswer.Length; jj++)
                                 {
@@ -233,22 +232,22 @@ namespace JalvoDex
             try
             {
                 // The device must answer exactly AA 14 EF for the new baud to be accepted.
-                byte[] TempCMD2 = new byte[3];
+                byte[] answer = new byte[3];
                 Timer_Flag = false;
-                TempCMD2[0] = 0xaa;//固定ACK
-                TempCMD2[1] = 0x14;//20固定长度
-                TempCMD2[2] = 0xef;//固定ACK
+                answer[0] = 0xaa;//固定ACK
+                answer[1] = 0x14;//20固定长度
+                answer[2] = 0xef;//固定ACK
                 System.Timers.Timer t = new System.Timers.Timer();
                 t.Interval = 100;
                 t.Elapsed += new System.Timers.ElapsedEventHandler(timerToGo_Tick);
                 //组成要传输的帧并传输
-                int buad = Convert.ToInt32(comboBoxSeriaBaud.Text);
+                int baud = Convert.ToInt32(comboBoxSeriaBaud.Text);
                 // The checksum is the byte-wise sum of the four baud bytes, truncated to 8 bits.
-                // Example: 115200 = 0x0001C200 gives bytes 00 01 C2 00 and cheak 0xC3.
-                byte cheak = (byte)((byte)(buad >> 24) + (byte)(buad >> 16) + (byte)(buad >> 8) + (byte)(buad));
+                // Example: 115200 = 0x0001C200 gives bytes 00 01 C2 00 and check 0xC3.
+                byte check = (byte)((byte)(baud >> 24) + (byte)(baud >> 16) + (byte)(baud >> 8) + (byte)(baud));
                 // Frame layout: head 0xAA, command 0x04, baud as big-endian 32-bit, checksum, tail
                 // 0xEF. This frame is 8 bytes long.
-                byte[] myBytes = new byte[] { 0xaa, 0x04, (byte)(buad >> 24), (byte)(buad >> 16), (byte)(buad >> 8), (byte)(buad), cheak, 0xef };
+                byte[] myBytes = new byte[] { 0xaa, 0x04, (byte)(baud >> 24), (byte)(baud >> 16), (byte)(baud >> 8), (byte)(baud), check, 0xef };
                 serialPort1.Write(myBytes, 0, myBytes.Length);
                 textBoxSendCount.Text = (Convert.ToInt32(textBoxSendCount.Text) + myBytes.Length).ToString();
                 t.Start();
@@ -257,10 +256,9 @@ namespace JalvoDex
                 t.Stop();
                 if (Answerflag)
                 {
-                    int CMD2len = TempCMD2.Length;
-                    if (CMD2len > 0)
+                    if (answer.Length > 0)
                     {
-                        if (PasswordEquals(ReceAnswer, TempCMD2))
+                        if (PasswordEquals(ReceAnswer, answer))
                         {
                             for (int jj = 0; jj < ReceAnswer.Length; jj++)
                             {
@@ -325,12 +323,12 @@ namespace JalvoDex
             if (checkBoxForCMD1.Checked)
             {
                 RST_Flag = true;
-                System.Timers.Timer ttemp = new System.Timers.Timer();
+                System.Timers.Timer waitTimer = new System.Timers.Timer();
                 // The text is a number of seconds. An empty, non-numeric or zero value is reported
                 // and ends the run, as an exception on this thread would end the program.
                 try
                 {
-                    ttemp.Interval = Convert.ToInt32(richTextBoxForTimeWait.Text) * 1000;
+                    waitTimer.Interval = Convert.ToInt32(richTextBoxForTimeWait.Text) * 1000;
                 }
                 catch (Exception)
                 {
@@ -338,18 +336,18 @@ namespace JalvoDex
                     ScrollFlag = true;
                     return;
                 }
-                ttemp.Elapsed += new System.Timers.ElapsedEventHandler(timer3_Tick);
-                ttemp.Enabled = true;
+                waitTimer.Elapsed += new System.Timers.ElapsedEventHandler(timer3_Tick);
+                waitTimer.Enabled = true;
                 // When CMD1 mode is on, textBoxRun1 is never executed. Its slot is taken by the
                 // CMD1 handshake.
                 if (SendCMD1andWaitRST())
                 {
-                    ttemp.Stop();
+                    waitTimer.Stop();
                 }
                 else
                 {
                     MessageBox.Show("应答信号错误", "错误提示");
-                    ttemp.Stop();
+                    waitTimer.Stop();
                     buttonToUpdata.BackColor = SystemColors.Control;
                     return;
                 }
@@ -483,7 +481,6 @@ namespace JalvoDex
             if (fileContent.ShowDialog() == DialogResult.OK)
             {
                 String FilePathch = fileContent.FileName;
-                String FileNamech = fileContent.SafeFileName;
                 Hashtable HasStr = new Hashtable();
                 if (File.Exists(FilePathch))
                 {
@@ -746,7 +743,6 @@ namespace JalvoDex
                 // Each key is the control name, and values are written raw. Loading matches by
                 // key, so the line order does not matter. A value containing a newline would break
                 // the file.
-                string FileName = saveFileName.Substring(saveFileName.LastIndexOf("\\") + 1);
                 try
                 {
                     using (StreamWriter Wfile = new StreamWriter(saveFileName, false))
@@ -894,7 +890,7 @@ namespace JalvoDex
             // byte. Results are written back through the refs in the same order.
             ushort i;
             ushort firstChunk = Convert.ToUInt16((firstChunk0 << 8) + firstChunk1);
-            ushort secondChunk = Convert.ToUInt16((secondChunk0 << 8) + secondChunk1); ;
+            ushort secondChunk = Convert.ToUInt16((secondChunk0 << 8) + secondChunk1);
             ushort sum = 0x0;
             // Every addition below wraps modulo 2^16 through the ushort casts. After 32 rounds,
             // sum is 0x9E37 * 32 mod 0x10000.
